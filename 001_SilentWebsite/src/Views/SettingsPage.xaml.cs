@@ -1,0 +1,20 @@
+using System.Windows.Controls;
+
+namespace SilentWebsite.Views
+{
+	public partial class SettingsPage : Page
+	{
+		/// <summary>
+		/// Plain page with an empty layout grid.
+		/// </summary>
+		public SettingsPage()
+		{
+			this.InitializeComponent();
+		}
+
+		// Executes when the user navigates to this page.
+		protected override void OnNavigatedTo(System.Windows.Navigation.NavigationEventArgs e)
+		{
+		}
+	}
+}

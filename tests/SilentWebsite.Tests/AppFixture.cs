@@ -26,6 +26,15 @@ namespace SilentWebsite.Tests
         public string StartScreen { get; private set; }
 
         /// <summary>
+        /// Signs out, which shows the start page, and returns the screen.
+        /// </summary>
+        public string Reset()
+        {
+            SilentEngine.Instance.Authentication.SignOut();
+            return Host.Input("click LayoutRoot");
+        }
+
+        /// <summary>
         /// Gives the host each input and returns what it printed for the last one.
         /// </summary>
         public string Input(params string[] lines)

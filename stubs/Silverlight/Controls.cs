@@ -7,6 +7,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Input;
 using System.Windows.Markup;
+using System.Windows.Media.Imaging;
 using System.Windows.Navigation;
 
 namespace System.Windows.Controls
@@ -173,6 +174,11 @@ namespace System.Windows.Controls
         {
             get { return Get("Source"); }
             set { Set("Source", value); }
+        }
+
+        internal override string HostText
+        {
+            get { return (Source as BitmapImage)?.UriSource.OriginalString; }
         }
     }
 

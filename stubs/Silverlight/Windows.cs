@@ -450,7 +450,7 @@ namespace System.Windows.Media.Imaging
             UriSource = uriSource;
         }
 
-        public Uri UriSource { get; set; }
+        public Uri UriSource { get; private set; }
     }
 }
 

@@ -411,8 +411,9 @@ namespace System.Windows.Data
         {
             if (Converter != null)
                 value = Converter.ConvertBack(value, typeof(object), null, Globalization.CultureInfo.CurrentCulture);
-            var owner = Steps.Take(Steps.Length - 1).Aggregate(Source(target), (o, step) => o.GetType().GetProperty(step).GetValue(o));
-            owner.GetType().GetProperty(Steps.Last()).SetValue(owner, value);
+            var steps = Steps;
+            var owner = steps.Take(steps.Length - 1).Aggregate(Source(target), (o, step) => o.GetType().GetProperty(step).GetValue(o));
+            owner.GetType().GetProperty(steps.Last()).SetValue(owner, value);
         }
 
         private object Source(DependencyObject target)

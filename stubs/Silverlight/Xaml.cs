@@ -50,8 +50,6 @@ namespace System.Windows.Markup
         {
             var loader = new XamlLoader { component = component };
             var result = loader.Create(root, component);
-            if (loader.component == null)
-                loader.component = result;
             var element = result as FrameworkElement;
             if (element != null)
                 element.NameScope = loader.names;
@@ -113,7 +111,7 @@ namespace System.Windows.Markup
             var ev = obj.GetType().GetEvent(name);
             if (ev != null)
             {
-                ev.AddEventHandler(obj, Delegate.CreateDelegate(ev.EventHandlerType, component ?? obj, attribute.Value));
+                ev.AddEventHandler(obj, Delegate.CreateDelegate(ev.EventHandlerType, component, attribute.Value));
                 return;
             }
             var property = obj.GetType().GetProperty(name);

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using SilentWebsite.Model;
 using SilentWebsite.Model.Contracts;
@@ -72,6 +73,24 @@ namespace SilentWebsite.Tests
             SilentEngine.Instance.Authentication.SignIn(userName, password);
             SilentEngine.Instance.Authentication.StatusChanged -= handler;
             return status;
+        }
+
+        /// <summary>
+        /// Runs a data-service call and returns what its Completed events carried.
+        /// </summary>
+        public static List<ActionEventArg> Completed(Action<IDataService> call)
+        {
+            var completed = new List<ActionEventArg>();
+            EventHandler<ActionEventArg> handler = (sender, e) => completed.Add(e);
+            SilentEngine.Instance.Data.Completed += handler;
+            call(SilentEngine.Instance.Data);
+            SilentEngine.Instance.Data.Completed -= handler;
+            return completed;
+        }
+
+        public static List<Project> Projects(long userId)
+        {
+            return ((IEnumerable<Project>)Completed(d => d.GetProjects(userId)).Single().Result).ToList();
         }
     }
 

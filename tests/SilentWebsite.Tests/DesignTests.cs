@@ -1,9 +1,7 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Controls;
 using SilentWebsite.Model;
-using SilentWebsite.Model.Contracts;
 using SilentWebsite.Model.Services;
 using SilentWebsite.ViewModels;
 using SilentWebsite.ViewModels.Helpers;
@@ -47,11 +45,7 @@ namespace SilentWebsite.Tests
         [Fact]
         public void AddItemListsTheCatalog()
         {
-            var catalog = new List<string>();
-            EventHandler<ActionEventArg> handler = (sender, e) => catalog.AddRange(((ICollection<DynamicControl>)e.Result).Select(c => c.Name));
-            SilentEngine.Instance.Data.Completed += handler;
-            SilentEngine.Instance.Data.GetControls();
-            SilentEngine.Instance.Data.Completed -= handler;
+            var catalog = ((ICollection<DynamicControl>)AppFixture.Completed(d => d.GetControls()).Single().Result).Select(c => c.Name);
             OpenDesign();
 
             var menu = app.Input("rightclick DesignRoot 10 10");
@@ -133,20 +127,15 @@ namespace SilentWebsite.Tests
         public void SaveButtonSendsTheCurrentProjectToTheServer()
         {
             var user = OpenDesign();
-            List<Project> projects = null;
-            EventHandler<ActionEventArg> handler = (sender, e) => projects = (e.Result as IEnumerable<Project>)?.ToList() ?? projects;
-            SilentEngine.Instance.Data.Completed += handler;
             SilentEngine.Instance.Data.AddProject(new Project { Name = "Home page", UserId = user.Id });
-            SilentEngine.Instance.Data.GetProjects(user.Id);
+            var project = AppFixture.Projects(user.Id).Single();
 
-            projects.Single().Name = "Landing page";
-            DesignViewModel().CurrentProjectPage = projects.Single();
+            project.Name = "Landing page";
+            DesignViewModel().CurrentProjectPage = project;
             app.Input("click SaveButton");
             ServicesUnitOfWork.Current.Rollback();
-            SilentEngine.Instance.Data.GetProjects(user.Id);
-            SilentEngine.Instance.Data.Completed -= handler;
 
-            Assert.Equal("Landing page", projects.Single().Name);
+            Assert.Equal("Landing page", AppFixture.Projects(user.Id).Single().Name);
         }
     }
 }

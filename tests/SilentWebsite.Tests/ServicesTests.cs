@@ -13,21 +13,6 @@ namespace SilentWebsite.Tests
     [Collection("App")]
     public class ServicesTests
     {
-        private static List<ActionEventArg> Completed(Action<IDataService> call)
-        {
-            var completed = new List<ActionEventArg>();
-            EventHandler<ActionEventArg> handler = (sender, e) => completed.Add(e);
-            SilentEngine.Instance.Data.Completed += handler;
-            call(SilentEngine.Instance.Data);
-            SilentEngine.Instance.Data.Completed -= handler;
-            return completed;
-        }
-
-        private static List<Project> Projects(long userId)
-        {
-            return ((IEnumerable<Project>)Completed(d => d.GetProjects(userId)).Single().Result).ToList();
-        }
-
         [Fact]
         public void SignInGivesTheStoredUserAndSignOutClearsIt()
         {
@@ -82,7 +67,7 @@ namespace SilentWebsite.Tests
             var owner = AppFixture.SignUp(AppFixture.NewUserName());
             var other = AppFixture.SignUp(AppFixture.NewUserName());
 
-            var added = Completed(d =>
+            var added = AppFixture.Completed(d =>
             {
                 d.AddProject(new Project { Name = "Shop", UserId = owner.Id });
                 d.AddProject(new Project { Name = "Blog", UserId = owner.Id });
@@ -90,17 +75,17 @@ namespace SilentWebsite.Tests
             });
             Assert.All(added, e => Assert.Equal(Status.Created, e.Status));
 
-            var projects = Projects(owner.Id);
+            var projects = AppFixture.Projects(owner.Id);
             Assert.Equal(new[] { "Shop", "Blog" }, projects.Select(p => p.Name));
             Assert.All(projects, p => Assert.True(p.Id > 0));
 
             var shop = projects[0];
             shop.Link = "http://shop.example.com";
-            Assert.Equal(Status.Updated, Completed(d => d.UpdateProject(shop)).Single().Status);
-            Assert.Equal(Status.Deleted, Completed(d => d.DeleteProject(projects[1])).Single().Status);
+            Assert.Equal(Status.Updated, AppFixture.Completed(d => d.UpdateProject(shop)).Single().Status);
+            Assert.Equal(Status.Deleted, AppFixture.Completed(d => d.DeleteProject(projects[1])).Single().Status);
 
             ServicesUnitOfWork.Current.Rollback();
-            var stored = Projects(owner.Id).Single();
+            var stored = AppFixture.Projects(owner.Id).Single();
             Assert.Equal("http://shop.example.com", stored.Link);
             Assert.NotSame(shop, stored);
         }
@@ -108,7 +93,7 @@ namespace SilentWebsite.Tests
         [Fact]
         public void GetControlsGivesTheCatalog()
         {
-            var result = Completed(d => d.GetControls()).Single();
+            var result = AppFixture.Completed(d => d.GetControls()).Single();
 
             Assert.Equal(Status.Completed, result.Status);
             var controls = Assert.IsAssignableFrom<ICollection<DynamicControl>>(result.Result);
@@ -119,8 +104,8 @@ namespace SilentWebsite.Tests
         public void CommitKeepsChangesAndRollbackPutsBackLoadedValues()
         {
             var owner = AppFixture.SignUp(AppFixture.NewUserName());
-            Completed(d => d.AddProject(new Project { Name = "Draft", Link = "one", UserId = owner.Id }));
-            var project = Projects(owner.Id).Single();
+            AppFixture.Completed(d => d.AddProject(new Project { Name = "Draft", Link = "one", UserId = owner.Id }));
+            var project = AppFixture.Projects(owner.Id).Single();
 
             project.Link = "two";
             Assert.True(ServicesUnitOfWork.Current.Commit());
@@ -143,18 +128,18 @@ namespace SilentWebsite.Tests
 
             var owner = AppFixture.SignUp(AppFixture.NewUserName());
             Assert.Throws<ValidationException>(() => SilentEngine.Instance.Data.AddProject(new Project { UserId = owner.Id }));
-            Assert.Empty(Projects(owner.Id));
+            Assert.Empty(AppFixture.Projects(owner.Id));
         }
 
         [Fact]
         public void ASecondLoadOfTheSameIdGivesTheSameEntity()
         {
             var owner = AppFixture.SignUp(AppFixture.NewUserName());
-            Completed(d => d.AddProject(new Project { Name = "Site", UserId = owner.Id }));
+            AppFixture.Completed(d => d.AddProject(new Project { Name = "Site", UserId = owner.Id }));
 
-            var first = Projects(owner.Id).Single();
+            var first = AppFixture.Projects(owner.Id).Single();
             first.Link = "changed here";
-            var second = Projects(owner.Id).Single();
+            var second = AppFixture.Projects(owner.Id).Single();
 
             Assert.Same(first, second);
             Assert.Equal("changed here", second.Link);

@@ -1,7 +1,8 @@
 // Stand-in for the WCF RIA Services client runtime (System.ServiceModel.DomainServices.Client):
 // entities validated by their DataAnnotations with change tracking while they are loaded, entity sets
 // that merge loaded entities by identity, and a domain client that calls the domain service in
-// process, with entities crossing as DataContractSerializer copies. Operations complete at once.
+// process, with entities crossing as DataContractSerializer copies. Operations complete at once; an
+// invoke's error is thrown once its callback has run.
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -9,6 +10,7 @@ using System.ComponentModel.DataAnnotations;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Runtime.Serialization;
 
 namespace System.ServiceModel.DomainServices.Client
@@ -242,7 +244,8 @@ namespace System.ServiceModel.DomainServices.Client
         }
 
         /// <summary>
-        /// A service error is kept on the operation, and the callback still runs.
+        /// A service error is kept on the operation; the callback still runs, and then the error is
+        /// thrown, since nothing marks it handled.
         /// </summary>
         protected InvokeOperation InvokeOperation(string operationName, Type returnType, IDictionary<string, object> parameters, bool hasSideEffects, Action<InvokeOperation> callback, object userState)
         {
@@ -257,6 +260,8 @@ namespace System.ServiceModel.DomainServices.Client
             }
             if (callback != null)
                 callback(operation);
+            if (operation.Error != null)
+                ExceptionDispatchInfo.Throw(operation.Error);
             return operation;
         }
 

@@ -137,5 +137,16 @@ namespace SilentWebsite.Tests
 
             Assert.Equal("Landing page", AppFixture.Projects(user.Id).Single().Name);
         }
+
+        [Fact]
+        public void SaveWithNoCurrentProjectIsReportedByTheApp()
+        {
+            OpenDesign();
+
+            var screen = app.Input("click SaveButton");
+
+            Assert.Contains("eval: throw new Error(\"Unhandled Error in Silverlight Application ", screen);
+            Assert.Contains("DesignPage", screen);
+        }
     }
 }

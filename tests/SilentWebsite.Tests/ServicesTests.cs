@@ -157,15 +157,51 @@ namespace SilentWebsite.Tests
         }
 
         [Fact]
-        public void AServerErrorReachesTheInvokeAndTheCallbackStillRuns()
+        public void ProjectPagesAreAddedLoadedByProjectUpdatedAndDeleted()
+        {
+            var owner = AppFixture.SignUp(AppFixture.NewUserName());
+            AppFixture.Completed(d =>
+            {
+                d.AddProject(new Project { Name = "Site", UserId = owner.Id });
+                d.AddProject(new Project { Name = "Other", UserId = owner.Id });
+            });
+            var projects = AppFixture.Projects(owner.Id);
+            var context = ServicesUnitOfWork.Current.Entity;
+            context.AddProjectPage(new ProjectPage { Name = "Home", Markup = "<Canvas />", ProjectId = projects[0].Id });
+            context.AddProjectPage(new ProjectPage { Name = "Contact", Markup = "<Canvas />", ProjectId = projects[0].Id });
+            context.AddProjectPage(new ProjectPage { Name = "Elsewhere", Markup = "<Canvas />", ProjectId = projects[1].Id });
+
+            var pages = context.Load(context.GetProjectPagesQuery(projects[0].Id), null, null).Entities.ToList();
+            Assert.Equal(new[] { "Home", "Contact" }, pages.Select(p => p.Name));
+
+            pages[0].Markup = "<Canvas><Button /></Canvas>";
+            context.UpdateProjectPage(pages[0]);
+            context.DeleteProjectPage(pages[1]);
+
+            ServicesUnitOfWork.Current.Rollback();
+            context = ServicesUnitOfWork.Current.Entity;
+            var stored = context.Load(context.GetProjectPagesQuery(projects[0].Id), null, null).Entities.Single();
+            Assert.Equal("<Canvas><Button /></Canvas>", stored.Markup);
+            Assert.NotSame(pages[0], stored);
+        }
+
+        [Fact]
+        public void AServerErrorIsThrownAfterTheServiceClientHasCompleted()
         {
             var missing = new Project { Id = 999999, Name = "Never stored" };
-            System.ServiceModel.DomainServices.Client.InvokeOperation seen = null;
+            var statuses = new List<Status>();
+            EventHandler<ActionEventArg> handler = (sender, e) => statuses.Add(e.Status);
+            SilentEngine.Instance.Data.Completed += handler;
+            try
+            {
+                Assert.Throws<KeyNotFoundException>(() => SilentEngine.Instance.Data.UpdateProject(missing));
+            }
+            finally
+            {
+                SilentEngine.Instance.Data.Completed -= handler;
+            }
 
-            var operation = ServicesUnitOfWork.Current.Entity.UpdateProject(missing, x => seen = x, null);
-
-            Assert.Same(operation, seen);
-            Assert.IsType<KeyNotFoundException>(operation.Error);
+            Assert.Equal(new[] { Status.Updated }, statuses);
         }
     }
 }

@@ -75,9 +75,15 @@ namespace SilentWebsite.Tests
         }
 
         [Fact]
-        public void FrameFailsOnAPageWithNoXamlAndOnBackWithNoHistory()
+        public void FrameShowsTheRoutedPagesAndFailsOnAPathWithNoXamlAndOnBackWithNoHistory()
         {
-            Assert.Throws<InvalidOperationException>(() => NavigationService.Navigate("about"));
+            app.Reset();
+            NavigationService.Navigate("about");
+            Assert.Contains("AboutPage", app.Input("click LayoutRoot"));
+            NavigationService.Navigate("new page");
+            Assert.Contains("NewPage", app.Input("click LayoutRoot"));
+
+            Assert.Throws<InvalidOperationException>(() => NavigationService.Frame.Navigate(new Uri("/Views/NoRoutePage.xaml", UriKind.Relative)));
 
             var frame = NavigationService.Frame;
             NavigationService.Frame = new System.Windows.Controls.Frame();

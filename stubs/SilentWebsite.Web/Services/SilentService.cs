@@ -1,5 +1,5 @@
 // Stand-in for the SilentService WCF RIA domain service, which cannot be had: one in-memory store for
-// the life of the process (users, projects), and the control catalog read from Controls.xml beside
+// the life of the process (users, projects, project pages), and the control catalog read from Controls.xml beside
 // this file. Only the operations that the client calls.
 using System;
 using System.Collections.Generic;
@@ -13,6 +13,7 @@ namespace SilentWebsite.Web.Services
     {
         private static readonly List<User> users = new List<User>();
         private static readonly List<Project> projects = new List<Project>();
+        private static readonly List<ProjectPage> projectPages = new List<ProjectPage>();
         private static readonly List<DynamicControl> controls = LoadControls();
         private static long lastId;
 
@@ -56,6 +57,27 @@ namespace SilentWebsite.Web.Services
         public void DeleteProject(Project project)
         {
             projects.RemoveAt(IndexOf(projects, project.Id));
+        }
+
+        public IEnumerable<ProjectPage> GetProjectPages(long projectId)
+        {
+            return projectPages.Where(p => p.ProjectId == projectId).ToList();
+        }
+
+        public void AddProjectPage(ProjectPage projectPage)
+        {
+            projectPage.Id = ++lastId;
+            projectPages.Add(projectPage);
+        }
+
+        public void UpdateProjectPage(ProjectPage currentProjectPage)
+        {
+            projectPages[IndexOf(projectPages, currentProjectPage.Id)] = currentProjectPage;
+        }
+
+        public void DeleteProjectPage(ProjectPage projectPage)
+        {
+            projectPages.RemoveAt(IndexOf(projectPages, projectPage.Id));
         }
 
         public IEnumerable<DynamicControl> GetControls()

@@ -270,8 +270,21 @@ namespace System.Windows.Controls
     {
         private readonly Stack<Uri> backStack = new Stack<Uri>();
         private Uri current;
+        private JournalOwnership journalOwnership;
 
-        public JournalOwnership JournalOwnership { get; set; }
+        /// <summary>
+        /// As in Silverlight, it can be changed only before the frame is loaded.
+        /// </summary>
+        public JournalOwnership JournalOwnership
+        {
+            get { return journalOwnership; }
+            set
+            {
+                if (value != journalOwnership && IsLoaded)
+                    throw new InvalidOperationException("JournalOwnership cannot be changed after the Frame is loaded.");
+                journalOwnership = value;
+            }
+        }
 
         public bool Navigate(Uri source)
         {

@@ -151,8 +151,19 @@ namespace System.Windows
             return found;
         }
 
+        private bool loaded;
+
+        /// <summary>
+        /// Whether this element or a parent has been shown: Silverlight raises Loaded down the tree.
+        /// </summary>
+        internal bool IsLoaded
+        {
+            get { return loaded || (Parent != null && Parent.IsLoaded); }
+        }
+
         internal void RaiseLoaded()
         {
+            loaded = true;
             Loaded?.Invoke(this, new RoutedEventArgs { OriginalSource = this });
         }
 
@@ -439,6 +450,20 @@ namespace System.Windows.Navigation
     {
         Automatic,
         OwnsJournal
+    }
+}
+
+namespace System.Windows.Media
+{
+    public static class VisualTreeHelper
+    {
+        /// <summary>
+        /// Nothing is templated here, so an element's visual parent is its Parent.
+        /// </summary>
+        public static DependencyObject GetParent(DependencyObject reference)
+        {
+            return (reference as FrameworkElement)?.Parent;
+        }
     }
 }
 

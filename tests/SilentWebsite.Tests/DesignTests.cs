@@ -77,6 +77,15 @@ namespace SilentWebsite.Tests
             var screen = app.Input("press " + button + " 100 50", "move " + button + " 130 90", "release " + button + " 130 90");
 
             Assert.Contains("Button at 130,90", screen);
+
+            var boxed = AppFixture.Number(AddAt("Box", 200, 10), "TextBlock \"Boxed text\"");
+            screen = app.Input("press " + boxed + " 200 10", "move " + boxed + " 230 40", "release " + boxed + " 230 40");
+            Assert.Contains("Border at 230,40", screen);
+            Assert.DoesNotContain("\"Boxed text\" at", screen);
+
+            screen = app.Input("press DesignRoot 10 10", "move DesignRoot 40 40", "release DesignRoot 40 40");
+            Assert.DoesNotContain("DesignRoot at", screen);
+            Assert.Contains("Button at 130,90", screen);
         }
 
         [Fact]
@@ -90,6 +99,13 @@ namespace SilentWebsite.Tests
             var screen = app.Input("click " + AppFixture.Number(menu, "RadMenuItem \"Delete\""));
 
             Assert.DoesNotContain("Button at", screen);
+            Assert.Contains("TextBlock \"Label\" at 5,5", screen);
+
+            var label = AppFixture.Number(screen, "TextBlock \"Label\" at 5,5");
+            menu = app.Input("press " + label + " 5 5", "release " + label + " 5 5", "press DesignRoot 50 50", "release DesignRoot 50 50", "rightclick DesignRoot 50 50");
+            menu = app.Input("click " + AppFixture.Number(menu, "RadMenuItem \"Delete\""), "rightclick DesignRoot 60 60");
+            Assert.Contains("RadContextMenu DesignMenu", menu);
+            screen = app.Input("click " + AppFixture.Number(menu, "RadMenuItem \"Delete\""));
             Assert.Contains("TextBlock \"Label\" at 5,5", screen);
         }
 

@@ -56,9 +56,10 @@ namespace SilentWebsite.Tests
 
             SilentEngine.Instance.Accounts.DeleteAccount(user);
             Assert.Null(AppFixture.SignIn(name, "second").CurrentUser);
+            Assert.Throws<KeyNotFoundException>(() => SilentEngine.Instance.Accounts.DeleteAccount(user));
 
             SilentEngine.Instance.Accounts.Completed -= handler;
-            Assert.Equal(new[] { Status.Created, Status.Updated, Status.Deleted }, statuses);
+            Assert.Equal(new[] { Status.Created, Status.Updated, Status.Deleted, Status.Failed }, statuses);
         }
 
         [Fact]
@@ -186,7 +187,7 @@ namespace SilentWebsite.Tests
         }
 
         [Fact]
-        public void AServerErrorIsThrownAfterTheServiceClientHasCompleted()
+        public void AServerErrorCompletesAsFailedAndIsThenThrown()
         {
             var missing = new Project { Id = 999999, Name = "Never stored" };
             var statuses = new List<Status>();
@@ -201,7 +202,7 @@ namespace SilentWebsite.Tests
                 SilentEngine.Instance.Data.Completed -= handler;
             }
 
-            Assert.Equal(new[] { Status.Updated }, statuses);
+            Assert.Equal(new[] { Status.Failed }, statuses);
         }
     }
 }

@@ -19,16 +19,21 @@ namespace SilentWebsite.Tests
         }
 
         [Fact]
-        public void RegisterStoresTheUserAndAnEmptyEmailIsReported()
+        public void RegisterStoresTheUserAndAnEmptyEmailOrAnUnconfirmedPasswordIsReported()
         {
             var name = AppFixture.NewUserName();
             app.Reset();
 
-            var refused = app.Input("click RegisterButton", "type UsernameInput " + name, "type PasswordInput secret", "click RegisterConfirm");
+            var refused = app.Input("click RegisterButton", "type UsernameInput " + name, "type PasswordInput secret", "type PasswordConfirmInput secret", "click RegisterConfirm");
             Assert.Contains("eval: throw new Error(\"Unhandled Error in Silverlight Application The Email field is required.", refused);
             Assert.Contains("RegisterChild", refused);
 
-            var registered = app.Input("type EmailInput " + name + "@example.com", "click RegisterConfirm");
+            var mistyped = app.Input("type EmailInput " + name + "@example.com", "type PasswordConfirmInput secert", "click RegisterConfirm");
+            Assert.Contains("eval: throw new Error(\"Unhandled Error in Silverlight Application The password and its confirmation do not match.", mistyped);
+            Assert.Contains("RegisterChild", mistyped);
+            Assert.Null(AppFixture.SignIn(name, "secret").CurrentUser);
+
+            var registered = app.Input("type PasswordConfirmInput secret", "click RegisterConfirm");
             Assert.DoesNotContain("RegisterChild", registered);
             Assert.Contains("StartPage", registered);
             Assert.True(AppFixture.SignIn(name, "secret").IsSignedIn);

@@ -68,6 +68,8 @@ namespace SilentWebsite.ViewModels
             if (e.Result is ICollection<DynamicControl>)
             {
                 var controls = e.Result as ICollection<DynamicControl>;
+                // The one reply this page needs has come, so the shared service lets it go.
+                SilentEngine.Instance.Data.Completed -= DataOnCompleted;
 
                 // The factory receives the same collection, so Create can resolve the names added
                 // to the menu below.

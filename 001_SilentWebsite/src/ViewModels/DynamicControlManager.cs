@@ -5,6 +5,7 @@ using SLaB.Utilities.Xaml.Serializer;
 using System.Windows;
 using System.Windows.Input;
 using System.Windows.Controls;
+using System.Windows.Media;
 using Telerik.Windows.Controls;
 
 namespace SilentWebsite.ViewModels
@@ -189,10 +190,11 @@ namespace SilentWebsite.ViewModels
         {
             lastLocation = e.GetPosition(LayoutRoot);
 
-            // OriginalSource can be a nested visual, not the added element, so the deepest element
-            // under the pointer is what gets dragged.
-            if (selectedElement != e.OriginalSource)
-                CaptureElement((FrameworkElement)e.OriginalSource);
+            // OriginalSource can be a nested visual, not the added element, so the added element
+            // that holds it is what gets dragged; a press on the layout root itself selects nothing.
+            var element = AddedElement(e.OriginalSource);
+            if (element == null || selectedElement != element)
+                CaptureElement(element);
         }
 
         protected void MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
@@ -212,9 +214,9 @@ namespace SilentWebsite.ViewModels
 
         protected void MouseMove(object sender, MouseEventArgs e)
         {
-            // The drag only continues while the pointer stays over the captured element; a fast
-            // move off it stops updating, because the mouse is not captured.
-            if (IsElementSelected && e.OriginalSource == selectedElement)
+            // The drag only continues while the pointer stays over the captured element or a part
+            // of it; a fast move off it stops updating, because the mouse is not captured.
+            if (IsElementSelected && AddedElement(e.OriginalSource) == selectedElement)
             {
                 var currentLocation = e.GetPosition(LayoutRoot);
                 MoveElement(currentLocation);
@@ -222,5 +224,16 @@ namespace SilentWebsite.ViewModels
         } 
         #endregion
 
+        /// <summary>
+        /// The child of the layout root that holds the source in the visual tree, or null for the
+        /// layout root itself.
+        /// </summary>
+        private FrameworkElement AddedElement(object source)
+        {
+            var element = source as DependencyObject;
+            while (element != null && VisualTreeHelper.GetParent(element) != LayoutRoot)
+                element = VisualTreeHelper.GetParent(element);
+            return element as FrameworkElement;
+        }
     }
 }

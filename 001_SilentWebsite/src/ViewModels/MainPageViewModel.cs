@@ -150,6 +150,9 @@ namespace SilentWebsite.ViewModels
             MenuVisibility = false;
             Avatar = DefaultAvatar;
             
+            // The page change after a sign-in or sign-out is kept inside the frame's own journal and
+            // out of the browser history; Silverlight allows this only before the frame is loaded.
+            frame.JournalOwnership = System.Windows.Navigation.JournalOwnership.OwnsJournal;
             // The frame is assigned before StatusChanged is subscribed, so the handler can always
             // use NavigationService.Frame.
             NavigationService.Frame = frame;
@@ -164,12 +167,8 @@ namespace SilentWebsite.ViewModels
 
             SilentEngine.Instance.CurrentUser = e.CurrentUser;
             
-            // Switching journal ownership around this navigation keeps the page change after a
-            // sign-in or sign-out inside the frame's own journal and out of the browser history.
-            // It is then set back to Automatic for ordinary navigation.
-            NavigationService.Frame.JournalOwnership = System.Windows.Navigation.JournalOwnership.OwnsJournal;
+            // The frame owns its journal, so this page change stays out of the browser history.
             NavigationService.Navigate(e.IsSignedIn ? "where to start" : "start", NavigationPageType.SilverlightPage);
-            NavigationService.Frame.JournalOwnership = System.Windows.Navigation.JournalOwnership.Automatic;
 
             // Signed in: menu and sign-out shown, sign-in hidden. Signed out: the reverse.
             MenuVisibility = e.IsSignedIn;

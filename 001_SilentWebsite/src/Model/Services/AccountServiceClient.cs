@@ -4,8 +4,8 @@ using SilentWebsite.Model.Contracts;
 namespace SilentWebsite.Model.Services
 {
     /// <summary>
-    /// Each operation raises Completed with a fixed status once the context callback runs; the
-    /// callback argument is never inspected.
+    /// Each operation raises Completed once the context callback runs: with the operation's status,
+    /// or Failed when the operation has an error.
     /// </summary>
     public class AccountServiceClient: IAccountService
     {
@@ -21,21 +21,20 @@ namespace SilentWebsite.Model.Services
 
         public void CreateAccount(Web.User user)
         {
-            // Created is raised whatever the operation's outcome, because x is ignored.
             ServicesUnitOfWork.Current.Entity.CreateAccount(user, (x) =>
-                this.OnCompleted(new ActionEventArg() { Status = Status.Created }), true);
+                this.OnCompleted(new ActionEventArg() { Status = x.Error == null ? Status.Created : Status.Failed }), true);
         }
 
         public void UpdateAccount(Web.User user)
         {
             ServicesUnitOfWork.Current.Entity.UpdateAccount(user, (x) =>
-                this.OnCompleted(new ActionEventArg() { Status = Status.Updated }), true);
+                this.OnCompleted(new ActionEventArg() { Status = x.Error == null ? Status.Updated : Status.Failed }), true);
         }
 
         public void DeleteAccount(Web.User user)
         {
             ServicesUnitOfWork.Current.Entity.DeleteAccount(user, (x) =>
-                this.OnCompleted(new ActionEventArg() { Status = Status.Deleted }), true);
+                this.OnCompleted(new ActionEventArg() { Status = x.Error == null ? Status.Deleted : Status.Failed }), true);
         }
     }
 }

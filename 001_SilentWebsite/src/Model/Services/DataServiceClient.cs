@@ -25,21 +25,21 @@ namespace SilentWebsite.Model.Services
 
         public void AddProject(Project project)
         {
-            // The status is fixed per method, and the callback argument is not checked for errors.
+            // The status is fixed per method, or Failed when the operation has an error.
             ServicesUnitOfWork.Current.Entity.AddProject(project,
-                (x) => this.OnCompleted(new ActionEventArg() { Status = Status.Created }), true);
+                (x) => this.OnCompleted(new ActionEventArg() { Status = x.Error == null ? Status.Created : Status.Failed }), true);
         }
 
         public void UpdateProject(Project project)
         {
             ServicesUnitOfWork.Current.Entity.UpdateProject(project, 
-                (x) => this.OnCompleted(new ActionEventArg() { Status = Status.Updated }), true);
+                (x) => this.OnCompleted(new ActionEventArg() { Status = x.Error == null ? Status.Updated : Status.Failed }), true);
         }
 
         public void DeleteProject(Project project)
         {
             ServicesUnitOfWork.Current.Entity.DeleteProject(project,
-                (x) => this.OnCompleted(new ActionEventArg() { Status = Status.Deleted }), true);
+                (x) => this.OnCompleted(new ActionEventArg() { Status = x.Error == null ? Status.Deleted : Status.Failed }), true);
         }
 
         public void GetProjects(long userId)

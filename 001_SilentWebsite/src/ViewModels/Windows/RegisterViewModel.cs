@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.ComponentModel.DataAnnotations;
 using System.Windows.Input;
 using SilentWebsite.Model;
 using SilentWebsite.ViewModels.Commands;
@@ -90,17 +91,20 @@ namespace SilentWebsite.ViewModels.Windows
 
 
         /// <summary>
-        /// Location and PasswordConfirm are not sent; City, Country and FullName go as empty
-        /// strings and DateOfBirth as the current time.
+        /// Location goes as the City; Country and FullName go as empty strings and DateOfBirth as
+        /// the current time. A PasswordConfirm that differs from Password is refused.
         /// </summary>
         private void RegisterUser()
         {
+            if (Password != PasswordConfirm)
+                throw new ValidationException("The password and its confirmation do not match.");
+
             var user = new User()
                 {
                     UserName = Username,
                     Email = Email,
                     Password = Password,
-                    City = string.Empty,
+                    City = Location,
                     Country = string.Empty,
                     DateOfBirth = DateTime.Now,
                     FullName = string.Empty

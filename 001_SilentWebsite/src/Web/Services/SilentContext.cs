@@ -95,8 +95,9 @@ namespace SilentWebsite.Web.Services
             parameters.Add("password", password);
             this.ValidateMethod("SignInQuery", parameters);
             // Unlike the other queries this one is not composable, so client filters, ordering or
-            // paging cannot be added to the sign-in request.
-            return base.CreateQuery<User>("SignIn", parameters, false, false);
+            // paging cannot be added to the sign-in request. It is marked as having side effects, so
+            // it is sent as a POST and the credentials stay out of the query string.
+            return base.CreateQuery<User>("SignIn", parameters, true, false);
         }
     
         /// <summary>
@@ -605,7 +606,6 @@ namespace SilentWebsite.Web.Services
             /// <returns> The result. </returns>
             [OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/SilentService/SignIn", ReplyAction="http://tempuri.org/SilentService/SignInResponse")]
             [FaultContractAttribute(typeof(DomainServiceFault), Action="http://tempuri.org/SilentService/SignInDomainServiceFault", Name="DomainServiceFault", Namespace="DomainServices")]
-            [System.ServiceModel.Web.WebGetAttribute()]
             global::System.IAsyncResult BeginSignIn(string username, string password, global::System.AsyncCallback callback, object asyncState);
             
             /// <summary>

@@ -1,4 +1,4 @@
-// A short example of the drag-drop library (002_SLDragDrop, 003_SLDragDropBaseClasses): a drop target
+// A short example of the drag-drop library (SL_Drag_Drop, SL_Drag_Drop_BaseClasses): a drop target
 // placed in Home's layout panel, and a drag and a drop handed to their handlers.
 using System;
 using System.Linq;

@@ -19,8 +19,7 @@ namespace SilentWebsite
 
             // Reading Instance forces the singleton to be created before the view model is built;
             // the ToString call only touches the reference.
-            var singleton = SilentEngine.Instance;
-            singleton.ToString();
+            SilentEngine.Instance.ToString();
 
             
             DataContext = new MainPageViewModel(NavigationFrame);

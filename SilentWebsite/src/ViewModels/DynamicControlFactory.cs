@@ -66,10 +66,8 @@ namespace SilentWebsite.ViewModels
             }
 
             // now try to find the type in the current loaded assemblies
-            Assembly assembly;
-            foreach (var n in AppDomain.CurrentDomain.GetAssemblies())
+            foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies())
             {
-                assembly = n;
                 type = assembly.GetType(typeName);
                 if (type != null)
                 {

@@ -151,9 +151,7 @@ namespace SilentWebsite.ViewModels
         public string SaveLayout()
         {
             UiXamlSerializer serializer = new UiXamlSerializer(true, false);
-            string inner = serializer.Serialize(LayoutRoot);
-
-            return inner;
+            return serializer.Serialize(LayoutRoot);
         }
 
         public void CaptureElement(FrameworkElement element)

@@ -39,14 +39,14 @@ namespace SilentWebsite.ViewModels.Windows
         }
         
 
-        public System.Windows.Input.ICommand SignIn
+        public ICommand SignIn
         {
-            get { return this.registerCommand; }
-            set { this.registerCommand = value; }
+            get { return this.signInCommand; }
+            set { this.signInCommand = value; }
         }
 
 
-        public System.Windows.Input.ICommand Cancel
+        public ICommand Cancel
         {
             get { return this.cancelCommand; }
             set { this.cancelCommand = value; }
@@ -64,14 +64,13 @@ namespace SilentWebsite.ViewModels.Windows
             set { this.password = value; }
         }
 
-        private ICommand registerCommand;
+        private ICommand signInCommand;
         private ICommand cancelCommand;
         private string userName;
         // Constructor
         public SignInViewModel(SignInChild window)
             : base("Sign In")
         {
-            this.signInWindow = window;
             this.signInWindow = window;
 
             // Both commands act on the window passed in, so the window must be non-null before

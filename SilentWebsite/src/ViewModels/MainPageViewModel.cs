@@ -126,17 +126,9 @@ namespace SilentWebsite.ViewModels
             // command is created.
             Back = new SimpleCommand(NavigationService.Back);
             
-            SignIn = new SimpleCommand(() =>
-            {
-                var signInWindow = new SignInChild();
-                signInWindow.Show();
-            });
+            SignIn = new SimpleCommand(() => new SignInChild().Show());
             SignOut = new SimpleCommand(() => SilentEngine.Instance.Authentication.SignOut());
-            Register = new SimpleCommand(() =>
-            {
-                var registerWindow = new RegisterChild();
-                registerWindow.Show();
-            });
+            Register = new SimpleCommand(() => new RegisterChild().Show());
 
             // These entries are looked up in NavigationService.Pages after upper-casing, so each
             // needs a matching page key.

@@ -22,7 +22,7 @@ namespace SilentWebsite.ViewModels
         {
             NavigateToPage = new NavigateCommand() { Type = NavigationPageType.SilverlightPage };
             NavigateToWebsite = new NavigateCommand() { Type = NavigationPageType.HttpLink };
-            ShowAboutWindow = new SimpleCommand(() => { var window = new AboutChild(); window.Show(); });
+            ShowAboutWindow = new SimpleCommand(() => new AboutChild().Show());
         }
     }
 }

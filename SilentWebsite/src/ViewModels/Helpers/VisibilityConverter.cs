@@ -20,8 +20,7 @@ namespace SilentWebsite.ViewModels.Helpers
             object parameter, System.Globalization.CultureInfo culture)
         {
             // Only Visible maps back to true; Collapsed maps to false.
-            var visibility = (Visibility)value;
-            return visibility == Visibility.Visible;
+            return (Visibility)value == Visibility.Visible;
         }
     }
 }

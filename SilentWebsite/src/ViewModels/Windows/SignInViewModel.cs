@@ -93,8 +93,7 @@ namespace SilentWebsite.ViewModels.Windows
         /// </summary>
         public IEnumerable GetErrors(string propertyName)
         {
-            List<string> errors = new List<string>();
-            return errors;
+            return new List<string>();
         }
 
         private string password;

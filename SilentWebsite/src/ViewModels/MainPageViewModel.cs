@@ -12,8 +12,8 @@ namespace SilentWebsite.ViewModels
 {
     public class MainPageViewModel : ViewModelBase
     {
-        private bool signedInVisibility;
         private bool signedOutVisibility;
+        private bool signedInVisibility;
         private bool menuVisibility;
         private string username;
 
@@ -76,16 +76,6 @@ namespace SilentWebsite.ViewModels
             }
         }
         
-        public bool SignedInVisibility
-        {
-            get { return signedInVisibility; }
-            set
-            {
-                signedInVisibility = value;
-                OnPropertyChanged("SignedInVisibility");
-            }
-        }
-        
         public bool SignedOutVisibility
         {
             get { return signedOutVisibility; }
@@ -93,6 +83,16 @@ namespace SilentWebsite.ViewModels
             {
                 signedOutVisibility = value;
                 OnPropertyChanged("SignedOutVisibility");
+            }
+        }
+        
+        public bool SignedInVisibility
+        {
+            get { return signedInVisibility; }
+            set
+            {
+                signedInVisibility = value;
+                OnPropertyChanged("SignedInVisibility");
             }
         }
         
@@ -134,11 +134,9 @@ namespace SilentWebsite.ViewModels
             // needs a matching page key.
             MenuItems = new List<string>() { "where to start", "design", "profile", "pages", "settings" };
 
-            // The naming is inverted: SignedInVisibility is true while nobody is signed in. It
-            // shows the controls for signed-out visitors, and AuthenticationOnStatusChanged keeps
-            // the same meaning.
-            SignedInVisibility = true;
-            SignedOutVisibility = false;
+            // Nobody is signed in yet, so only the controls for signed-out visitors are shown.
+            SignedOutVisibility = true;
+            SignedInVisibility = false;
             MenuVisibility = false;
             Avatar = DefaultAvatar;
             
@@ -164,8 +162,8 @@ namespace SilentWebsite.ViewModels
 
             // Signed in: menu and sign-out shown, sign-in hidden. Signed out: the reverse.
             MenuVisibility = e.IsSignedIn;
-            SignedInVisibility = !e.IsSignedIn;
-            SignedOutVisibility = e.IsSignedIn;
+            SignedOutVisibility = !e.IsSignedIn;
+            SignedInVisibility = e.IsSignedIn;
         }
     }
 }

@@ -27,7 +27,7 @@ namespace SilentWebsite.ViewModels.Windows
         private string username;
         private string password;
         private string passwordConfirm;
-        private string city;
+        private string location;
         
 
         public bool HasErrors
@@ -74,8 +74,8 @@ namespace SilentWebsite.ViewModels.Windows
 
         public string Location
         {
-            get { return city; }
-            set { city = value; }
+            get { return location; }
+            set { location = value; }
         }
 
 
